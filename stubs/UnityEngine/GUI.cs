@@ -61,7 +61,8 @@ namespace UnityEngine
             drawn.Clear();
         }
 
-        // While a modal window was open in the previous frame, only modal windows get the tap.
+        // Controls outside windows don't get the tap while a modal window was open in the
+        // previous frame: they run before this frame's windows are asked for.
         internal static void BeginOnGUI()
         {
             matrix = Matrix4x4.identity;
@@ -79,7 +80,8 @@ namespace UnityEngine
             saved.Clear();
         }
 
-        // Windows run after the OnGUI that asked for them, modal ones first as they lie on top.
+        // Windows run after the OnGUI that asked for them, modal ones first as they lie on top;
+        // when a modal window was asked for, only modal windows get the tap.
         internal static void RunWindows()
         {
             var asked = windows.OrderBy(w => !w.modal).ToList();
@@ -89,7 +91,7 @@ namespace UnityEngine
             foreach (var window in asked)
             {
                 matrix = window.matrix;
-                Begin(new Vector2(window.rect.x, window.rect.y), window.rect, (modalBefore || modal) && !window.modal);
+                Begin(new Vector2(window.rect.x, window.rect.y), window.rect, modal && !window.modal);
                 Draw((window.modal ? "modal window " : "window ") + window.id, new Rect(0, 0, window.rect.width, window.rect.height));
                 window.func(window.id);
             }
