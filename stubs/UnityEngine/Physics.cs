@@ -21,7 +21,6 @@ namespace UnityEngine
     {
         public Collider collider;
         public float distance;
-        public Vector3 point;
     }
 
     public class Collider : Component
@@ -59,7 +58,7 @@ namespace UnityEngine
             hitInfo = new RaycastHit { distance = float.PositiveInfinity };
             foreach (var collider in PlayerLoop.Components<Collider>())
                 if (collider.enabled && collider.Hit(ray, out float distance) && distance <= maxDistance && distance < hitInfo.distance)
-                    hitInfo = new RaycastHit { collider = collider, distance = distance, point = ray.origin + ray.direction * distance };
+                    hitInfo = new RaycastHit { collider = collider, distance = distance };
             return hitInfo.collider != null;
         }
     }
