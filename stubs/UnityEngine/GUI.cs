@@ -194,7 +194,7 @@ namespace UnityEngine
         {
             var position = new Rect(GUI.cursor, 0, image.width, image.height);
             GUI.cursor += image.width;
-            return GUI.Hit(position, "button " + GUI.Describe(image));
+            return GUI.Button(position, image);
         }
     }
 }

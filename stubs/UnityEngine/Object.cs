@@ -113,8 +113,7 @@ namespace UnityEngine
             copy.components.Clear();
             foreach (var component in original.components)
             {
-                var clone = (Component)component.Clone();
-                clone.gameObject = copy;
+                var clone = copy.Add((Component)component.Clone());
                 if (clone is Renderer renderer)
                     renderer.material = (Material)renderer.material.Clone();
                 if (clone is Transform transform)
@@ -122,7 +121,6 @@ namespace UnityEngine
                     transform.children = new List<Transform>();
                     transform.parent = parent;
                 }
-                copy.components.Add(clone);
             }
             foreach (var child in original.transform.children)
                 Copy(child.gameObject, copy.transform);
