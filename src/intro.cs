@@ -56,11 +56,13 @@ public class intro : MonoBehaviour
 
         //Estilos de colores del GUI
         Color apha = GUI.color;
-        apha = new Color(1, 1, 1, 0);
+        apha = new Color(1, 1, 1, MyGUIAlpha);
 
 
 
 
         GUI.color = apha;
+
+        GUI.matrix = svMat; // restore matrix
     }
 }

@@ -736,8 +736,8 @@ public class mascaras : MonoBehaviour
 				diff2 = (Vector3)(Input.GetTouch(1).position-Input.GetTouch(0).position);
 				angle2 = Mathf.Atan2(diff2.x, diff2.y);
 				
-				// angle1 is only refreshed on Began and Ended. The difference grows during the
-				// gesture, and Rotate applies it again every Moved frame.
+				// angle1 is refreshed on Began, Ended and after each Moved frame, so Rotate applies
+				// only the turn since the last frame.
 				angle3 = angle2-angle1;
 				
 				
@@ -747,6 +747,7 @@ public class mascaras : MonoBehaviour
 				// Atan2 returns radians, while Rotate takes degrees. The 2.5 factor scales that
 				// radian difference directly.
 				mascara[numeroMascaraSeleccionada].transform.Rotate(0,0,(angle3)*rotationFactor);
+				angle1 = angle2;
 				
 				
 				
@@ -818,7 +819,7 @@ public class mascaras : MonoBehaviour
 			}
 			
 		}	
-		
+		GUI.matrix = svMat; // restore matrix
 		
 		
 			

@@ -21,7 +21,8 @@ public class GestureTests
         Assert.Equal(new Vector3(2, 2, 2), mask.localScale);
         Assert.Equal(-2.5 * Math.PI / 2, TurnDegrees(mask), 3);
 
-        Host.Run("touch stationary 300 640 ended 300 840", "touch stationary 300 640 moved 300 840");
+        // Holding the turned position turns the mask no further.
+        Host.Run("touch stationary 300 640 moved 300 840", "touch stationary 300 640 ended 300 840", "touch stationary 300 640 moved 300 840");
         Assert.Equal(-2.5 * Math.PI / 2, TurnDegrees(mask), 3);
     }
 
