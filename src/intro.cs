@@ -34,7 +34,7 @@ public class intro : MonoBehaviour
     {
         // Alpha grows 0.004 per frame, so reaching 1 takes 250 frames, which depends on frame
         // rate.
-        if (MyGUIAlpha >= 1) { } else { MyGUIAlpha += 0.004f; Debug.Log(MyGUIAlpha); }
+        if (MyGUIAlpha < 1) { MyGUIAlpha += 0.004f; Debug.Log(MyGUIAlpha); }
     }
 
 
@@ -55,13 +55,7 @@ public class intro : MonoBehaviour
         GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 
         //Estilos de colores del GUI
-        Color apha = GUI.color;
-        apha = new Color(1, 1, 1, MyGUIAlpha);
-
-
-
-
-        GUI.color = apha;
+        GUI.color = new Color(1, 1, 1, MyGUIAlpha);
 
         GUI.matrix = svMat; // restore matrix
     }
