@@ -579,7 +579,6 @@ public class mascaras : MonoBehaviour
 	/// </summary>
 	public void AnimadorMascara(int indice)
 	{
-		bool intentoValue = true;
 		stop = 0;		
 
 		index = indice;
@@ -591,7 +590,7 @@ public class mascaras : MonoBehaviour
 			// iButton once more after stop is set, which is why the slot found is iButton - 1.
 			for(iButton =0; iButton < 8 && stop == 0; iButton ++)
 			{
-				if(mascara[iButton].transform.GetChild(0).renderer.enabled == intentoValue && iButton != index)
+				if(mascara[iButton].transform.GetChild(0).renderer.enabled && iButton != index)
 				{
 					 stop = 1;
 				}
@@ -698,16 +697,6 @@ public class mascaras : MonoBehaviour
 		//GESTOS MULTITOUCH
 		touches = Input.touchCount;
 		
-		// 1º detectar number fingers
-		if(touches > 0)//not null
-		{
-			for(int i = 0; i < Input.touchCount;i++)
-			{	
-				Touch touch = Input.GetTouch(i);
-				
-			}
-		}
-		
 		
 		// A two-finger gesture scales and rotates the selected mask. Values are captured when the
 		// second finger touches down.
@@ -718,7 +707,7 @@ public class mascaras : MonoBehaviour
 				// Caso que empiza |>...<| hacer cosas initiales
 				initialFingersDistance = Vector2.Distance(Input.GetTouch(0).position,Input.GetTouch(1).position);
 				initialScale = mascara[numeroMascaraSeleccionada].transform.localScale;//old sca
-				diff1 = (Vector3)(Input.GetTouch(1).position-Input.GetTouch(0).position);
+				diff1 = Input.GetTouch(1).position-Input.GetTouch(0).position;
 				angle1 = Mathf.Atan2(diff1.x, diff1.y);
 				
 			}
@@ -733,7 +722,7 @@ public class mascaras : MonoBehaviour
 				// starting localScale.
 				float tempScale = temInitialFingersDistance/initialFingersDistance;
 				
-				diff2 = (Vector3)(Input.GetTouch(1).position-Input.GetTouch(0).position);
+				diff2 = Input.GetTouch(1).position-Input.GetTouch(0).position;
 				angle2 = Mathf.Atan2(diff2.x, diff2.y);
 				
 				// angle1 is refreshed on Began, Ended and after each Moved frame, so Rotate applies
@@ -741,8 +730,7 @@ public class mascaras : MonoBehaviour
 				angle3 = angle2-angle1;
 				
 				
-				float rotationFactor;
-				rotationFactor = 2.5f;
+				float rotationFactor = 2.5f;
 				
 				// Atan2 returns radians, while Rotate takes degrees. The 2.5 factor scales that
 				// radian difference directly.
@@ -756,7 +744,7 @@ public class mascaras : MonoBehaviour
 			}
 			if(Input.GetTouch(1).phase == TouchPhase.Ended)
 			{
-				diff1 = (Vector3)(Input.GetTouch(1).position-Input.GetTouch(0).position);
+				diff1 = Input.GetTouch(1).position-Input.GetTouch(0).position;
 				angle1 = Mathf.Atan2(diff1.x, diff1.y);
 			}
 		}
@@ -773,7 +761,6 @@ public class mascaras : MonoBehaviour
 			
 			Ray ray = Camera.main.ScreenPointToRay( Input.GetTouch(0).position );		
 			Vector3 posicion = new Vector3();
-			Vector3 posicionInicial= new Vector3();
 			
 				Touch yourTouch = Input.GetTouch(0);
 				if(yourTouch.phase == TouchPhase.Began)
