@@ -148,8 +148,8 @@ public class mascaras : MonoBehaviour
 	
 	//Paleta
 	public bool ventana;
-	public int xxx;
-	public int yyy;
+	public int xColorPicker;
+	public int yColorPicker;
 	
 	//ULTIMOS ajustes
 	public int indiceColorPicker;
@@ -211,7 +211,7 @@ public class mascaras : MonoBehaviour
 
 	//Variables para el desplazamiento
 	public Vector3 inicio;
-    public Vector3 vesctorDistancia;
+    public Vector3 vectorDistancia;
 
 
 	
@@ -440,8 +440,8 @@ public class mascaras : MonoBehaviour
 		
 		// This is the top-left offset of the colour picker inside the palette window.
 		// ventanaElementos subtracts the same values to turn a click into texture coordinates.
-		xxx = 60;
-		yyy = 5;
+		xColorPicker = 60;
+		yColorPicker = 5;
 		ventana = false;
 
 		//texturas cuadrados RGB
@@ -716,11 +716,11 @@ public class mascaras : MonoBehaviour
 				
 				// girar estudio mas a fondo de la direccion, pero el escalado ya esta bien
 				
-				float temInitialFingersDistance = Vector2.Distance(Input.GetTouch(0).position,Input.GetTouch(1).position);
+				float fingersDistance = Vector2.Distance(Input.GetTouch(0).position,Input.GetTouch(1).position);
 				// The scale is relative to the size at gesture start, not to the previous frame.
 				// For example, fingers going from 200 to 300 pixels apart give 1.5 times the
 				// starting localScale.
-				float tempScale = temInitialFingersDistance/initialFingersDistance;
+				float tempScale = fingersDistance/initialFingersDistance;
 				
 				diff2 = Input.GetTouch(1).position-Input.GetTouch(0).position;
 				angle2 = Mathf.Atan2(diff2.x, diff2.y);
@@ -771,7 +771,7 @@ public class mascaras : MonoBehaviour
 						bToquepantalla = true;
 
 					inicio = Camera.main.ScreenToWorldPoint(wp);	
-						vesctorDistancia = mascara[numeroMascaraSeleccionada].transform.position - inicio;
+						vectorDistancia = mascara[numeroMascaraSeleccionada].transform.position - inicio;
 					}
 				}
 				if(yourTouch.phase == TouchPhase.Stationary)
@@ -780,7 +780,7 @@ public class mascaras : MonoBehaviour
 					if(Physics.Raycast(ray,out hit,Mathf.Infinity))
 					{
 							inicio = Camera.main.ScreenToWorldPoint(wp);	
-							vesctorDistancia = mascara[numeroMascaraSeleccionada].transform.position - inicio;
+							vectorDistancia = mascara[numeroMascaraSeleccionada].transform.position - inicio;
 						}
 					}
 				}
@@ -790,7 +790,7 @@ public class mascaras : MonoBehaviour
 					if(Physics.Raycast(ray,out hit,Mathf.Infinity))
 					{
 						posicion = Camera.main.ScreenToWorldPoint(wp);
-						posicion = posicion + vesctorDistancia;
+						posicion = posicion + vectorDistancia;
 						// Each frame moves 90% of the way to the target point, which smooths small
 						// jitters.
 						posicion = Vector3.Lerp(mascara[numeroMascaraSeleccionada].transform.position, posicion, 0.9f);
@@ -1869,13 +1869,13 @@ public class mascaras : MonoBehaviour
 		
 		
 		//PALETA DE COLORES CUADRADO
-		if(GUI.RepeatButton(new Rect(xxx, yyy, 346 ,346), colorPicker,GUIStyle.none))
+		if(GUI.RepeatButton(new Rect(xColorPicker, yColorPicker, 346 ,346), colorPicker,GUIStyle.none))
 		{
 			
 			// coordinates of the click point inside the texture
 			Vector2 pos = Event.current.mousePosition;
-			int x = (int)(pos.x - xxx);
-			int y = (int)(pos.y - yyy);
+			int x = (int)(pos.x - xColorPicker);
+			int y = (int)(pos.y - yColorPicker);
 			
 			// GUI coordinates grow downward while texture rows grow upward, so the row is flipped
 			// against the 346-pixel picker height. For example, a click 10 pixels below the
