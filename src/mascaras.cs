@@ -153,8 +153,8 @@ public class mascaras : MonoBehaviour
 	
 	//ULTIMOS ajustes
 	public int indiceColorPicker;
-	public string stringMascaraSeleccionAnt="";//mascara seleccionada anterior
-	public string stringMascaraSeleccionDib="";//mascara actual
+	public string stringMascaraSeleccionAnt="";//ruta de la textura del patron (hijo 1)
+	public string stringMascaraSeleccionDib="";//ruta de la textura del accesorio (hijo 2)
 	public int nSliderPos1;
 	public int nSliderPos2;
 	public int nSliderPos3;
